@@ -63,8 +63,8 @@ namespace BELTETRA.Biz.System
         /// </summary>
         public bool UpdatePassword(AccountModel accountModel)
         {
-            var newPassword = new Mem_Account();
-            newPassword.Password = accountModel.Password;
+            var newPassword = _session.GetById(accountModel.AccountId);
+            newPassword.Password = Security.ToEncrypt(accountModel.Password);
             _session.SubmitChanges();
             return true;
         }

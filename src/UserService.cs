@@ -65,8 +65,8 @@ namespace BELTETRA.Biz.System
 
         public bool UpdatePassword(LoginModel loginModel)
         {
-            var entity = new Login();
-            entity.Password = loginModel.Password;
+            var entity = _session.GetById(loginModel.LoginId);
+            entity.Password = Security.ToEncrypt(loginModel.Password);
             _session.SubmitChanges();
             return true;
 
