@@ -134,13 +134,12 @@ namespace BELTETRA.Biz.System
         /// <returns></returns>
         public int UpdateNodesDictionary(SysDictionaryModel model)
         {
-            // Only Remark and Value are changed; the created-by and created-date stamps are
-            // rewritten with the current user and time on every update.
+            // Only Remark and Value are changed; the modified stamps take the current user and time.
             Sys_Dictionary Model = _session.GetById(model.Id);
             Model.Remark = model.Remark;
             Model.Value = model.Value;
-            Model.CreatedBy = GlobalContext.Current.UserInfo.Logincode;
-            Model.CreatedDate = DBTools.GetSysDate();
+            Model.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
+            Model.ModifiedDate = DBTools.GetSysDate();
             _session.SubmitChanges();
             return 1;
         }

@@ -51,10 +51,8 @@ namespace BELTETRA.Biz.System
             }
             catch
             {
-                // Any failure, including more than one employee sharing the name, yields an empty
-                // model with Guid.Empty rather than null, so callers cannot tell "not found"
-                // (null) from "failed" this way.
-                return new EmployeeModel();
+                // Any failure, including more than one employee sharing the name, reaches the caller.
+                throw;
 
             }
         }

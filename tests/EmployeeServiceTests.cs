@@ -35,10 +35,10 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
-        public void GetEmployeeByName_NullForNobodyEmptyForTwo()
+        public void GetEmployeeByName_NullForNobodyThrowsForTwo()
         {
             Assert.Null(Service().GetEmployeeByName("Cid"));
-            Assert.Equal(Guid.Empty, Service().GetEmployeeByName("Bob").EmployeeId);
+            Assert.Throws<InvalidOperationException>(() => Service().GetEmployeeByName("Bob"));
         }
     }
 }
