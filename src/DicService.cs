@@ -67,12 +67,11 @@ namespace BELTETRA.Biz.System
         public void UpdateRootDictionary(SysDictionaryModel model)
         {
             // GetById result is used directly, so an unknown id fails at the first assignment.
-            Sys_Dictionary Model = _session.GetById(model.Id);
-            Model.ModifiedBy =GlobalContext.Current.UserInfo.Logincode;
-            Model.ModifiedDate =DBTools.GetSysDate();
-            Model.FieldName = model.FieldName;
-            Model.FieldName = model.FieldName;
-            Model.Remark = model.Remark;
+            Sys_Dictionary entity = _session.GetById(model.Id);
+            entity.ModifiedBy =GlobalContext.Current.UserInfo.Logincode;
+            entity.ModifiedDate =DBTools.GetSysDate();
+            entity.FieldName = model.FieldName;
+            entity.Remark = model.Remark;
             _session.SubmitChanges();
 
         }
@@ -84,13 +83,13 @@ namespace BELTETRA.Biz.System
         /// <param name="isValid"></param>
         public void LogicDelete(int id,int isValid)
         {
-            Sys_Dictionary Model = _session.GetById(id);
+            Sys_Dictionary entity = _session.GetById(id);
             // isValid is the current state and the stored value becomes its opposite: 0 becomes 1,
             // and any other value becomes 0.
             if (isValid == 0)
-                Model.IsValid = 1;
+                entity.IsValid = 1;
             else
-                Model.IsValid = 0;
+                entity.IsValid = 0;
             _session.SubmitChanges();
         }
 
@@ -102,11 +101,11 @@ namespace BELTETRA.Biz.System
         public IList<SysDictionaryModel> GetNodesDictoriesByRoot(int rootId)
         {
 
-            IList<SysDictionaryModel> pagedSearchResults = new List<SysDictionaryModel>();
+            IList<SysDictionaryModel> nodes = new List<SysDictionaryModel>();
              // Only enabled child nodes of the given root are returned; an unknown rootId gives an
              // empty list.
-             _session.GetAll().Where(a => a.IsRoot == 0&&a.IsValid==1&&a.ParentId==rootId).ToList().ToMapList(pagedSearchResults);
-            return pagedSearchResults;
+             _session.GetAll().Where(a => a.IsRoot == 0&&a.IsValid==1&&a.ParentId==rootId).ToList().ToMapList(nodes);
+            return nodes;
         }
 
         /// <summary>
@@ -135,11 +134,11 @@ namespace BELTETRA.Biz.System
         public int UpdateNodesDictionary(SysDictionaryModel model)
         {
             // Only Remark and Value are changed; the modified stamps take the current user and time.
-            Sys_Dictionary Model = _session.GetById(model.Id);
-            Model.Remark = model.Remark;
-            Model.Value = model.Value;
-            Model.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
-            Model.ModifiedDate = DBTools.GetSysDate();
+            Sys_Dictionary entity = _session.GetById(model.Id);
+            entity.Remark = model.Remark;
+            entity.Value = model.Value;
+            entity.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
+            entity.ModifiedDate = DBTools.GetSysDate();
             _session.SubmitChanges();
             return 1;
         }
