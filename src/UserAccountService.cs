@@ -63,8 +63,8 @@ namespace BELTETRA.Biz.System
         /// </summary>
         public bool UpdatePassword(AccountModel accountModel)
         {
-            var newPassword = _session.GetById(accountModel.AccountId);
-            newPassword.Password = Security.ToEncrypt(accountModel.Password);
+            var account = _session.GetById(accountModel.AccountId);
+            account.Password = Security.ToEncrypt(accountModel.Password);
             _session.SubmitChanges();
             return true;
         }
@@ -75,8 +75,7 @@ namespace BELTETRA.Biz.System
         /// </summary>
         public AccountModel GetLoginInfoById(string AccountId)
         {
-            AccountModel loginInfo = new AccountModel();
-            loginInfo = _session.GetAll<Mem_Account>()
+            AccountModel loginInfo = _session.GetAll<Mem_Account>()
                 .Where(a => a.AccountId == AccountId)
                 .Select(a => new AccountModel{AccountId = a.AccountId,
                                         }).SingleOrDefault();
