@@ -44,17 +44,8 @@ namespace BELTETRA.Biz.System
         /// <returns>员工信息</returns>
         public EmployeeModel GetEmployeeByName(string name)
         {
-            try
-            {
-                return _session.GetAll<Employee>().Where(a => a.Name == name).Select(a => new EmployeeModel { EmployeeId = a.EmployeeId, Name = a.Name }).SingleOrDefault();
-
-            }
-            catch
-            {
-                // Any failure, including more than one employee sharing the name, reaches the caller.
-                throw;
-
-            }
+            // SingleOrDefault throws when more than one employee shares the name.
+            return _session.GetAll<Employee>().Where(a => a.Name == name).Select(a => new EmployeeModel { EmployeeId = a.EmployeeId, Name = a.Name }).SingleOrDefault();
         }
 
 
